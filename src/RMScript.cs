@@ -142,7 +142,7 @@ partial class RMScript
 	        }
             strTrigStanceClassic = CreateTrigger(campName + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
 			//Aggressive Move
-            TriggerEffect_ArmyMove(playerID, armyDeploy, strTargetLoc, "true");
+            TriggerEffect_ArmyMove(playerID, armyDeploy, strTargetLoc, "true", campLoopTrig);
         }
 
         // Create spawn trigger, make it high priority, and set effects
@@ -151,7 +151,7 @@ partial class RMScript
         if (campArmyID > -1)
             TriggerCondition_ArmyDistanceToPoint(playerID, campArmyID, strTriggerLoc, "<", 10.0f);
          if (MaintainCount > 0)
-             TriggerCondition_PlayerUnitCount(playerID, strDeployUnit, "<=", MaintainCount);
+             TriggerCondition_PlayerUnitCount(playerID, strDeployUnit, "<", MaintainCount);
         if (!string.IsNullOrEmpty(strReqQuestVar))
             TriggerCondition_QuestVarCheck(strReqQuestVar, "==", 0);
         TriggerCondition_PlayerPopulation(playerID, "<", 180);
