@@ -100,7 +100,7 @@ partial class RMScript
         // Stores trigger location for dynamic camp
         string strTriggerLoc = null;
 
-        int strTrigStanceClassic = -1;
+        int campMoveTrig = -1;
         int campLoopTrig = -1;
         int campSpawnTrig = -1;
         int campArmyID = -1;
@@ -140,7 +140,7 @@ partial class RMScript
 				//Aggressive Move
 		        TriggerEffect_ArmyMove(playerID, armyDeploy, strTargetLoc, "true");
 	        }
-            strTrigStanceClassic = CreateTrigger(campName + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
+            campMoveTrig = CreateTrigger(campName + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
 			//Aggressive Move
             TriggerEffect_ArmyMove(playerID, armyDeploy, strTargetLoc, "true", campLoopTrig);
         }
@@ -157,8 +157,8 @@ partial class RMScript
         TriggerCondition_PlayerPopulation(playerID, "<", 180);
 		TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
 		TriggerEffect_ArmyDeploy(playerID, armyDeploy, strDeployUnit, strTriggerLoc, 1, strTempBool);
-        if (strTrigStanceClassic > -1)
-            TriggerEffect_FireEvent(strTrigStanceClassic);
+        if (campMoveTrig > -1)
+            TriggerEffect_FireEvent(campMoveTrig);
 
         // create start trigger if indicated
         if (nStartDelay > 0)
@@ -221,7 +221,7 @@ partial class RMScript
         // Stores trigger location for dynamic camp
         string strTriggerLoc = null;
 
-        int strTrigStanceClassic = -1;
+        int campMoveTrig = -1;
         int campLoopTrig = -1;
         int campSpawnTrig = -1;
         int campArmyID = -1;
@@ -273,7 +273,7 @@ partial class RMScript
 				//Aggressive Move
 		        TriggerEffect_ArmyMove(playerID, armyDeploy, strTargetLoc, "true");
 			}
-            strTrigStanceClassic = CreateTrigger(campName + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
+            campMoveTrig = CreateTrigger(campName + m_CurrentCampIndex + "_TRIGGER_MOVE", false, false);
             TriggerEffect_ArmyMove(playerID, armyDeploy, strTargetLoc, "true", campLoopTrig);
         }
 
@@ -293,8 +293,8 @@ partial class RMScript
         TriggerCondition_PlayerPopulation(playerID, "<", 180);
         TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
         TriggerEffect_ArmyDeploy(playerID, armyDeploy, strDeployUnit, strTriggerLoc, 1, strTempBool);
-        if (strTrigStanceClassic > -1)
-            TriggerEffect_FireEvent(strTrigStanceClassic);
+        if (campMoveTrig > -1)
+            TriggerEffect_FireEvent(campMoveTrig);
 
         // create start trigger if indicated
         if (nStartDelay > 0)
