@@ -91,12 +91,10 @@ partial class RMScript
 
         // Declare Variables
         // Location for x/z using row column system used in the cliff placement options
-        float positionX = (float)0.0;
-        float positionZ = (float)0.0;
+        float positionX = 0.0f;
+        float positionZ = 0.0f;
         // Name used for trigger, constraint, and army names
         string campName = "UtilsCA_CAMPA_";
-        // Name used for trigger, constraint, and army names
-        string strTempBool = "true";
         // Stores trigger location for dynamic camp
         string strTriggerLoc = null;
 
@@ -156,7 +154,7 @@ partial class RMScript
             TriggerCondition_QuestVarCheck(strReqQuestVar, "==", 0);
         TriggerCondition_PlayerPopulation(playerID, "<", 180);
 		TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
-		TriggerEffect_ArmyDeploy(playerID, armyDeploy, strDeployUnit, strTriggerLoc, 1, strTempBool);
+		TriggerEffect_ArmyDeploy(playerID, armyDeploy, strDeployUnit, strTriggerLoc, 1, "true");
         if (campMoveTrig > -1)
             TriggerEffect_FireEvent(campMoveTrig);
 
@@ -212,12 +210,10 @@ partial class RMScript
     {
         // Declare Variables
         // Location for x/z using row column system used in the cliff placement options
-        float positionX = (float)0.0;
-        float positionZ = (float)0.0;
+        float positionX = 0.0f;
+        float positionZ = 0.0f;
         // Name used for trigger, constraint, and army names
         string campName = "UtilsCA_CAMPL_";
-        // Name used for trigger, constraint, and army names
-        string strTempBool = "true";
         // Stores trigger location for dynamic camp
         string strTriggerLoc = null;
 
@@ -292,7 +288,7 @@ partial class RMScript
             TriggerCondition_QuestVarCheck(strReqQuestVar, "==", 0);
         TriggerCondition_PlayerPopulation(playerID, "<", 180);
         TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
-        TriggerEffect_ArmyDeploy(playerID, armyDeploy, strDeployUnit, strTriggerLoc, 1, strTempBool);
+        TriggerEffect_ArmyDeploy(playerID, armyDeploy, strDeployUnit, strTriggerLoc, 1, "true");
         if (campMoveTrig > -1)
             TriggerEffect_FireEvent(campMoveTrig);
 
