@@ -152,7 +152,7 @@ partial class RMScript
              TriggerCondition_PlayerUnitCount(playerID, strDeployUnit, "<", MaintainCount);
         if (!string.IsNullOrEmpty(strReqQuestVar))
             TriggerCondition_QuestVarCheck(strReqQuestVar, "==", 0);
-        TriggerCondition_PlayerPopulation(playerID, "<", 180);
+        TriggerCondition_PlayerPopulation(playerID, "<", m_MaxPopAllowed);
 		TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
 		TriggerEffect_ArmyDeploy(playerID, armyDeploy, strDeployUnit, strTriggerLoc, 1, "true");
         if (campMoveTrig > -1)
@@ -286,7 +286,7 @@ partial class RMScript
              TriggerCondition_PlayerUnitCount(playerID, strDeployUnit, "<", MaintainCount);
         if (!string.IsNullOrEmpty(strReqQuestVar))
             TriggerCondition_QuestVarCheck(strReqQuestVar, "==", 0);
-        TriggerCondition_PlayerPopulation(playerID, "<", 180);
+        TriggerCondition_PlayerPopulation(playerID, "<", m_MaxPopAllowed);
         TriggerCondition_QuestVarCheck("ATTACK_COMPLETE", "==", 0);
         TriggerEffect_ArmyDeploy(playerID, armyDeploy, strDeployUnit, strTriggerLoc, 1, "true");
         if (campMoveTrig > -1)
